@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.Json;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
@@ -9,6 +10,7 @@ using Volo.Abp.Localization;
 using Volo.Abp.Localization.ExceptionHandling;
 using Volo.Abp.Modularity;
 using Volo.Abp.Validation;
+using Volo.Abp.VirtualFileSystem;
 using Xunit;
 using Zalvotia.Ics.Electric.Enums;
 using Zalvotia.Ics.Electric.Localization;
@@ -56,5 +58,22 @@ public class ElectricDomainSharedModuleTests : IDisposable
         Assert.Equal(new[] { 0, 1, 2, 3 }, Enum.GetValues<ElectricAlertLevel>().Select(v => (int)v));
         Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Enum.GetValues<ElectricAlertType>().Select(v => (int)v));
         Assert.Equal("Ics.Electric.ElectricRecordEto", typeof(ElectricRecordEto).GetCustomAttribute<EventNameAttribute>().Name);
+    }
+
+    [Fact]
+    public void Electric_texts_are_embedded_in_zh_Hans_for_every_alert_level_and_type()
+    {
+        var resource = Options<AbpLocalizationOptions>().Resources[typeof(ElectricResource)];
+        Assert.Equal("zh-Hans", resource.DefaultCultureName);
+
+        var file = Assert.Single(resource.VirtualJsonPaths.SelectMany(path =>
+            Options<AbpVirtualFileSystemOptions>().FileSets.SelectMany(set => set.GetDirectoryContents(path))));
+        Assert.Equal("zh-Hans.json", file.Name);
+        using var stream = file.CreateReadStream();
+        var json = JsonDocument.Parse(stream).RootElement;
+        Assert.Equal("zh-Hans", json.GetProperty("culture").GetString());
+        var keys = Enum.GetNames<ElectricAlertLevel>().Select(n => "Enum:ElectricAlertLevel." + n)
+            .Concat(Enum.GetNames<ElectricAlertType>().Select(n => "Enum:ElectricAlertType." + n));
+        Assert.All(keys, key => Assert.NotEmpty(json.GetProperty("texts").GetProperty(key).GetString()));
     }
 }
