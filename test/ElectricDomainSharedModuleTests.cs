@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using System.Text.Json;
 using System.Reflection;
+using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using Volo.Abp;
